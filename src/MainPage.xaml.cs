@@ -34,8 +34,24 @@ public partial class MainPage : ContentPage
 
     private async void OnTapGestureRecognizerTapped(object sender, EventArgs args)
     {
+		var cella = (Rectangle)sender;
+		cella.IsVisible = false;
+		if (turno == 1)
+		{
+			ConfrontaCon = cella.Id;
+			turno = 2;
+			return;
+		}
+		turno = 1;
+		if (Caselle[ConfrontaCon] == Caselle[cella.Id])
+		{
+			return;
+		}
+		var prima = Griglia.GetVisualTreeDescendants().OfType<Rectangle>().First(r => r.Id == ConfrontaCon);
 		// Awaiting keeps the UI thread responsive during the one-second wait.
 		await Task.Delay(1000);
+		prima.IsVisible = true;
+		cella.IsVisible = true;
     }
 
     internal static async Task Attesa()
